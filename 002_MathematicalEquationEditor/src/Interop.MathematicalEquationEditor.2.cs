@@ -1,0 +1,53 @@
+using System;
+namespace MathematicalEquationEditor {
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Collections;
+    
+    internal sealed partial class __MEE_EventProvider : __MEE_Event, System.IDisposable {
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private void Init() {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
+            System.Guid g = new Guid(new byte[] {
+                        178,
+                        54,
+                        73,
+                        153,
+                        127,
+                        93,
+                        148,
+                        71,
+                        172,
+                        169,
+                        225,
+                        35,
+                        242,
+                        112,
+                        40,
+                        56});
+            // Asks the container for the connection point whose interface ID is formed from the 16
+            // bytes above; a failure HRESULT surfaces as an exception.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
+            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        
+        public __MEE_EventProvider(object container) {
+            // The cast throws if the object is not a connection-point container, while null passes
+            // through and only fails later.
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+        }
+        
+        public void Dispose() {
+            this.Dispose(true);
+            // Cleanup has already run here, so the finalizer is skipped.
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}
