@@ -7,14 +7,14 @@ namespace AxMathematicalEquationEditor
     
     
     /// <summary>
-    /// ActiveX hosting wrapper for the MathematicalEquationEditor._MEE coclass.
+    /// ActiveX hosting wrapper for the MathematicalEquationEditor.IMathEquationEditorDispatch coclass.
     /// </summary>
     [System.Windows.Forms.AxHost.ClsidAttribute("{15fe8faf-ea5d-4e73-986b-ca227a8cd465}")]
     [System.ComponentModel.DesignTimeVisible(true)]
     public class AxMEE : System.Windows.Forms.AxHost
     {
         
-        private MathematicalEquationEditor._MEE ocx;
+        private MathematicalEquationEditor.IMathEquationEditorDispatch ocx;
         
         private AxMEEEventMulticaster eventMulticaster;
         
@@ -114,7 +114,7 @@ namespace AxMathematicalEquationEditor
             {
                 // A failed cast is swallowed and leaves ocx null, so every public method below
                 // then throws InvalidActiveXStateException instead of calling into the control.
-                this.ocx = ((MathematicalEquationEditor._MEE)(this.GetOcx()));
+                this.ocx = ((MathematicalEquationEditor.IMathEquationEditorDispatch)(this.GetOcx()));
             }
             catch (System.Exception)
             {
