@@ -14,27 +14,11 @@ namespace MathematicalEquationEditor {
         
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            System.Guid g = new Guid(new byte[] {
-                        178,
-                        54,
-                        73,
-                        153,
-                        127,
-                        93,
-                        148,
-                        71,
-                        172,
-                        169,
-                        225,
-                        35,
-                        242,
-                        112,
-                        40,
-                        56});
-            // Asks the container for the connection point whose interface ID is formed from the 16
-            // bytes above; a failure HRESULT surfaces as an exception.
+            System.Guid g = typeof(__MEE).GUID;
+            // Asks the container for the connection point of the __MEE source interface; a failure
+            // HRESULT surfaces as an exception.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
