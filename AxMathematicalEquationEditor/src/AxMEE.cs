@@ -7,7 +7,7 @@ namespace AxMathematicalEquationEditor
     
     
     /// <summary>
-    /// ActiveX hosting wrapper for the MathematicalEquationEditor.IMathEquationEditorDispatch coclass.
+    /// ActiveX hosting wrapper for the MathematicalEquationEditor.MEEClass coclass.
     /// </summary>
     [System.Windows.Forms.AxHost.ClsidAttribute("{15fe8faf-ea5d-4e73-986b-ca227a8cd465}")]
     [System.ComponentModel.DesignTimeVisible(true)]
